@@ -171,6 +171,15 @@ public class event_select : MonoBehaviour
 
     }
 
+    // Stops the music still playing in the scene, called by ButtonTitlehe's Invoke.
+    void bgmteishi()
+    {
+        foreach (AudioSource bgm in FindObjectsOfType<AudioSource>())
+        {
+            bgm.Stop();
+        }
+    }
+
     /// <summary>
     /// Hides every other character's model, name and description before showing this one, so
     /// exactly one set is visible at a time.

@@ -124,6 +124,7 @@ public class event_select2 : MonoBehaviour
             // takanaSentakuzumi.
             toomSentakuzumi = 1;
             takanaSentakuzumi = 1;
+            meiSentakuzumi = 0;
 
             toom_SelectAnimation.Play("toom|motion_select1");
             toom_SelectAnimation.SetBool("select1", true);
