@@ -84,7 +84,7 @@ public static class Program
         GameObject[] active = UnityEngine.Object.FindObjectsOfType<GameObject>();
         Console.WriteLine($"{step}: select {GetSelectCharacter(script)}");
         Console.WriteLine("  active: " + string.Join(", ", active.Select(gameObject => gameObject.name)));
-        foreach (GameObject model in active.Where(gameObject => gameObject.GetComponent<Animator>() != null))
-            Console.WriteLine($"  {model.name} played: {model.GetComponent<Animator>().playedState}");
+        foreach (Animator model in UnityEngine.Object.FindObjectsOfType<Animator>())
+            Console.WriteLine($"  {model.gameObject.name} played: {model.playedState}");
     }
 }
