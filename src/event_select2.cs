@@ -106,24 +106,26 @@ public class event_select2 : MonoBehaviour
     }
 
     /// <summary>
-    /// Index 0 shows both the first and second models together, and it only runs when both their
-    /// flags are clear.
+    /// Index 0 shows both the first and second models together, and it only runs when its flag is
+    /// clear.
     /// </summary>
     void selectToom()
     {
-        if (toomSentakuzumi == 0 && takanaSentakuzumi == 0 )
+        if (toomSentakuzumi == 0)
         {
             meiObject.SetActive(false);
             meiName.SetActive(false);
             meiSetsumei.SetActive(false);
 
+            takanaName.SetActive(false);
+            takanaSetsumei.SetActive(false);
+
             toomObject.SetActive(true);
             takanaObject.SetActive(true);
 
-            // Both flags are set, so selectTakana's own guard blocks it until another index clears
-            // takanaSentakuzumi.
+            // Clearing the other flags lets index 1 and 2 show again when the player steps to them.
             toomSentakuzumi = 1;
-            takanaSentakuzumi = 1;
+            takanaSentakuzumi = 0;
             meiSentakuzumi = 0;
 
             toom_SelectAnimation.Play("toom|motion_select1");

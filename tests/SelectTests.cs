@@ -109,9 +109,18 @@ public class SelectTests
     }
 
     [Fact]
-    public void Select2ShowsIndexTwoAgainAfterIndexZero()
+    public void Select2ShowsEachIndexAgainAfterAnother()
     {
         MonoBehaviour script = Open("event_select2", 0);
+        Press(script, "ButtonClicktsugi");
+        Engine.Frame();
+        AssertShows(script, "takana");
+
+        Press(script, "ButtonClickmae");
+        Engine.Frame();
+        Assert.True(Field(script, "toomObject").activeSelf);
+        Assert.False(Field(script, "takanaName").activeSelf);
+
         foreach (string button in new[] { "ButtonClickmae", "ButtonClicktsugi", "ButtonClickmae" })
         {
             Press(script, button);
