@@ -1,5 +1,5 @@
-// The start: does the part of the scene (its objects) and of the engine (frames, button presses)
-// for one select screen, and prints what the screen shows.
+// Runs one select screen from the command line: does the part of the scene (its objects) and of the
+// engine (frames, button presses), and prints what the screen shows.
 using System;
 using System.Linq;
 using System.Reflection;

@@ -1,4 +1,4 @@
-// Each screen is built with the start's scene making and run frame by frame through the engine
+// Each screen is built with the example's MakeScene and run frame by frame through the engine
 // stand-in. The engine and `select` are static, so the tests share one class and run one at a time.
 using System.Linq;
 using UnityEngine;
